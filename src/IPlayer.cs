@@ -1,0 +1,89 @@
+using System;
+using System.Drawing;
+
+namespace IPlayer
+{
+    /// <summary>
+    /// 绘图事件参数
+    /// </summary>
+    public class EventArgsPaint : EventArgs
+    {
+        /// <summary>
+        /// Readonly so a handler cannot swap the drawing surface that later handlers of the same
+        /// paint event receive.
+        /// </summary>
+        public readonly Graphics Graphics;
+        public EventArgsPaint(Graphics graphics)
+        {
+            Graphics = graphics;
+        }
+    }
+
+    /// <summary>
+    /// 解码视频事件
+    /// </summary>
+    public class EventArgsDecode : EventArgs
+    {
+        /// <summary>
+        /// Raw pointer to the decoded frame, with no ownership or lifetime carried by this type;
+        /// Width and Height give its pixel dimensions.
+        /// </summary>
+        public readonly IntPtr Buffer;
+        public readonly int Width;
+        public readonly int Height;
+        /// <summary>
+        /// All three values are fixed at construction, so one instance describes exactly one
+        /// decoded frame.
+        /// </summary>
+        public EventArgsDecode(IntPtr buffer, int width, int height)
+        {
+            Buffer = buffer;
+            Width = width;
+            Height = height;
+        }
+    }
+
+    /// <summary>
+    /// 录像信息
+    /// </summary>
+    public struct RecordInfo
+    {
+        /// <summary>
+        /// 开始时间
+        /// </summary>
+        public readonly DateTime StartTime;
+        /// <summary>
+        /// 播放时长
+        /// </summary>
+        public readonly TimeSpan TotalTime;
+        /// <summary>
+        /// 总帧数
+        /// </summary>
+        public readonly UInt32 TotalFrames;
+        /// <summary>
+        /// 帧率
+        /// </summary>
+        public readonly UInt32 FrameRate;
+        /// <summary>
+        /// 视频宽高
+        /// </summary>
+        public readonly Size FrameSize;
+        /// <summary>
+        /// 信息转字符串显示
+        /// </summary>
+        /// <returns>字符串</returns>
+        public override string ToString()
+        {
+            throw new Exception();
+        }
+        /// <summary>
+        /// 字符串信息解析
+        /// </summary>
+        /// <param name="info">信息</param>
+        /// <returns>解析结果</returns>
+        public static RecordInfo Parse(String info)
+        {
+            throw new Exception();
+        }
+    }
+}
