@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace IPlayer
 {
@@ -69,12 +71,25 @@ namespace IPlayer
         /// </summary>
         public readonly Size FrameSize;
         /// <summary>
+        /// 按字段顺序给出五项录像信息
+        /// </summary>
+        public RecordInfo(DateTime startTime, TimeSpan totalTime, UInt32 totalFrames, UInt32 frameRate, Size frameSize)
+        {
+            StartTime = startTime;
+            TotalTime = totalTime;
+            TotalFrames = totalFrames;
+            FrameRate = frameRate;
+            FrameSize = frameSize;
+        }
+        /// <summary>
         /// 信息转字符串显示
         /// </summary>
         /// <returns>字符串</returns>
         public override string ToString()
         {
-            throw new Exception();
+            return String.Format(CultureInfo.InvariantCulture,
+                "StartTime={0:yyyy-MM-dd HH:mm:ss};TotalTime={1:c};TotalFrames={2};FrameRate={3};FrameSize={4}x{5}",
+                StartTime, TotalTime, TotalFrames, FrameRate, FrameSize.Width, FrameSize.Height);
         }
         /// <summary>
         /// 字符串信息解析
@@ -83,7 +98,22 @@ namespace IPlayer
         /// <returns>解析结果</returns>
         public static RecordInfo Parse(String info)
         {
-            throw new Exception();
+            Match m = Regex.Match(info,
+                @"^StartTime=([^;]*);TotalTime=([^;]*);TotalFrames=([^;]*);FrameRate=([^;]*);FrameSize=([^;x]*)x([^;x]*)\z");
+            CultureInfo c = CultureInfo.InvariantCulture;
+            DateTime startTime;
+            TimeSpan totalTime;
+            UInt32 totalFrames, frameRate;
+            Int32 width, height;
+            if (!m.Success
+                || !DateTime.TryParseExact(m.Groups[1].Value, "yyyy-MM-dd HH:mm:ss", c, DateTimeStyles.None, out startTime)
+                || !TimeSpan.TryParseExact(m.Groups[2].Value, "c", c, out totalTime)
+                || !UInt32.TryParse(m.Groups[3].Value, NumberStyles.None, c, out totalFrames)
+                || !UInt32.TryParse(m.Groups[4].Value, NumberStyles.None, c, out frameRate)
+                || !Int32.TryParse(m.Groups[5].Value, NumberStyles.None, c, out width)
+                || !Int32.TryParse(m.Groups[6].Value, NumberStyles.None, c, out height))
+                throw new FormatException("Not a RecordInfo line: \"" + info + "\"");
+            return new RecordInfo(startTime, totalTime, totalFrames, frameRate, new Size(width, height));
         }
     }
 }
